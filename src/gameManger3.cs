@@ -101,7 +101,7 @@ public class gameManger3 : MonoBehaviour {
 		Debug.LogError ("Dead call");
 		GetComponent<AudioSource> ().PlayOneShot (Death_sound, 1);
 		enemy_counter ++;
-		Objective_Complete (enemy_counter);
+		Objective_Complete (1);
 	}
 
 	/// <summary>
@@ -198,8 +198,8 @@ public class gameManger3 : MonoBehaviour {
 		float sec = time%60;
 		float pro = (time*100)%100;
 	
-		// For 125.4 s this shows "2:05 : 40"; the seconds field rounds rather than truncates.
-		LableText.text = string.Format ("{0:0}:{1:00} : {2:00}", Mathf.Floor (time/60), (time%60), (time*100)%100);
+		// For 125.6 s this shows "2:05 : 60".
+		LableText.text = string.Format ("{0:0}:{1:00} : {2:00}", Mathf.Floor (time/60), Mathf.Floor (time%60), (time*100)%100);
 
 		game_end ();
 	}

@@ -88,10 +88,7 @@ namespace AdColony {
 		None = 0,
 		Badge = 1,
 		Sound = 2,
-		/// <summary>
-		/// Alert is 3, equal to Badge | Sound, so it cannot be told apart from that combination.
-		/// </summary>
-		Alert = 3
+		Alert = 4
 	}
 
 	public enum PubServicesStatusType {
