@@ -264,9 +264,8 @@ public class gameManger3 : MonoBehaviour {
 			SceneManager.LoadScene (1);
 		} else if (Btn_Name == "Next")
 		{
-			// Next advances the index without a bound; beyond the last level the per-level arrays
-			// are indexed out of range.
-			PlayerPrefs.SetInt ("Levelup", PlayerPrefs.GetInt ("Levelup") +1);
+			// Next advances the index; after the last level it stays on the last level.
+			PlayerPrefs.SetInt ("Levelup", Mathf.Min (PlayerPrefs.GetInt ("Levelup") +1, Levels.Length - 1));
 			Time.timeScale = 1;
 			SceneManager.LoadScene (2);
 		} else if (Btn_Name == "Rate")

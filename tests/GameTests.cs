@@ -191,6 +191,9 @@ public class GameTests
 		Program.Do ("Btn_control Next");
 		Assert.Equal (1, PlayerPrefs.GetInt ("Levelup"));
 		Assert.True (Shown ("Level_1"));
+		Play (12, 10);
+		Program.Do ("Btn_control Next");
+		Assert.True (Shown ("Level_10"));
 		Program.Do ("Btn_control Retry");
 		Assert.Equal (1, Engine.scene);
 		Play (2, 0);

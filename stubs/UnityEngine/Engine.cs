@@ -131,6 +131,11 @@ namespace UnityEngine
 		{
 			return (float)Math.Floor (f);
 		}
+
+		public static int Min (int a, int b)
+		{
+			return Math.Min (a, b);
+		}
 	}
 
 	public static class Debug
