@@ -194,9 +194,6 @@ public class gameManger3 : MonoBehaviour {
 		// Counts down in scaled time, so pausing with timeScale 0 freezes the timer.
 		time -=  Time.deltaTime;
 
-		float min = time/60;
-		float sec = time%60;
-		float pro = (time*100)%100;
 	
 		// For 125.6 s this shows "2:05 : 60".
 		LableText.text = string.Format ("{0:0}:{1:00} : {2:00}", Mathf.Floor (time/60), Mathf.Floor (time%60), (time*100)%100);
