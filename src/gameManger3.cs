@@ -65,7 +65,7 @@ public class gameManger3 : MonoBehaviour {
 	}
 
 
-	IEnumerator infroamtion_Pnael_disable()
+	IEnumerator information_panel_1_Delay()
 	{
 		yield return new WaitForSeconds (3f);
 		information_panel_1 [PlayerPrefs.GetInt("Levelup")].SetActive (true);
@@ -111,7 +111,7 @@ public class gameManger3 : MonoBehaviour {
 	void Start ()
 	{
 		information_panel_2[PlayerPrefs.GetInt("Levelup")].SetActive (true);
-		StartCoroutine (infroamtion_Pnael_disable ());
+		StartCoroutine (information_panel_1_Delay ());
 
         player_changePosition ();
 		Construction_player ();
@@ -354,9 +354,9 @@ public class gameManger3 : MonoBehaviour {
 	/// Required kills per level index; the counter resets on reaching it, and level 10 has no
 	/// target.
 	/// </summary>
-	public void Objective_Complete(int total_kill)
+	public void Objective_Complete(int kills)
 	{
-		enemy_count = enemy_count + total_kill;
+		enemy_count = enemy_count + kills;
 
 		if (PlayerPrefs.GetInt ("Levelup") == 0)
 		{ 	
